@@ -8,6 +8,12 @@ namespace Town
     {
         public static bool initialized;
         
+        public static void Main()
+        {
+            Initialize();
+            BuildHouses();
+        }
+        
         /// <summary>
         /// Each floor and each window column takes 40 pixels, so the block is win*40 wide and fl*40
         /// tall from (x, y).
