@@ -1,6 +1,7 @@
 // Stand-in for the Pascal runtime's graphics unit GraphABC and its setup classes, written from
 // their callers in src/Town.cs: draws with System.Drawing onto one picture that a Windows Forms
 // window shows.
+using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -29,33 +30,30 @@ namespace GraphABC
         
         public static void FillRect(int x1, int y1, int x2, int y2)
         {
-            lock (Picture)
+            using (var brush = new SolidBrush(BrushColor))
             {
-                using (var g = Graphics.FromImage(Picture))
-                using (var brush = new SolidBrush(BrushColor))
-                {
-                    g.FillRectangle(brush, x1, y1, x2 - x1, y2 - y1);
-                }
+                Draw(g => g.FillRectangle(brush, x1, y1, x2 - x1, y2 - y1));
             }
-            Redraw();
         }
         
         public static void Line(int x1, int y1, int x2, int y2)
         {
+            using (var pen = new Pen(PenColor))
+            {
+                Draw(g => g.DrawLine(pen, x1, y1, x2, y2));
+            }
+        }
+        
+        // Draws onto the picture, then lets the window's own thread show the change.
+        public static void Draw(Action<Graphics> draw)
+        {
             lock (Picture)
             {
                 using (var g = Graphics.FromImage(Picture))
-                using (var pen = new Pen(PenColor))
                 {
-                    g.DrawLine(pen, x1, y1, x2, y2);
+                    draw(g);
                 }
             }
-            Redraw();
-        }
-        
-        // Lets the window's own thread show the picture's change.
-        public static void Redraw()
-        {
             if (Window != null)
             {
                 Window.BeginInvoke(new MethodInvoker(Window.Invalidate));
@@ -74,14 +72,8 @@ namespace GraphABC_implementation______
         /// </summary>
         public static void da()
         {
+            GraphABC.GraphABC.Draw(g => g.Clear(Color.White));
             var picture = GraphABC.GraphABC.Picture;
-            lock (picture)
-            {
-                using (var g = Graphics.FromImage(picture))
-                {
-                    g.Clear(Color.White);
-                }
-            }
             var shown = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
