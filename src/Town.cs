@@ -20,62 +20,62 @@ namespace Town
         /// </summary>
         public static void House(int fl, int win, int x, int y)
         {
-            int a = fl * 40;
-            int b = win * 40;
+            int height = fl * 40;
+            int width = win * 40;
             GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Maroon);
-            GraphABC.GraphABC.FillRect(x, y, x + b, y + a);
+            GraphABC.GraphABC.FillRect(x, y, x + width, y + height);
             GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.Yellow);
             // Window column width: the facade width splits into 2*win+1 equal strips, alternating
             // wall and window, so each window is one strip wide; e.g. win=3 gives 120/7, rounded
             // to 17.
-            int c = PABCSystem.PABCSystem.Round((double)(b) / (double)(2 * win + 1));
+            int windowWidth = PABCSystem.PABCSystem.Round((double)(width) / (double)(2 * win + 1));
             // Same split vertically: fl=5 gives 200/11, rounded to 18, per window row height.
-            int e = PABCSystem.PABCSystem.Round((double)(a) / (double)(2 * fl + 1));
-            int f = x;
-            int g = y + e;
-            int h, i, l;
-            int m = PABCSystem.PABCSystem.Round(c / 2d);
-            l = PABCSystem.PABCSystem.Round(e / 2d);
-            int n = fl;
-            h = 1;
-            int o;
+            int windowHeight = PABCSystem.PABCSystem.Round((double)(height) / (double)(2 * fl + 1));
+            int windowX = x;
+            int windowY = y + windowHeight;
+            int floor, column, halfHeight;
+            int halfWidth = PABCSystem.PABCSystem.Round(windowWidth / 2d);
+            halfHeight = PABCSystem.PABCSystem.Round(windowHeight / 2d);
+            int lastFloor = fl;
+            floor = 1;
+            int lastColumn;
             // The guard plus do-while is a for-loop from 1 to fl; with fl or win zero or less no
             // windows are drawn.
-            if (h <= n)
+            if (floor <= lastFloor)
             {
                 do
                 {
-                    o = win;
-                    i = 1;
-                    if (i <= o)
+                    lastColumn = win;
+                    column = 1;
+                    if (column <= lastColumn)
                     {
                         do
                         {
-                            // Odd strips hold windows: i=1 starts at one strip in, i=2 at three
-                            // strips, leaving wall strips between and at both edges.
-                            f = x + (2 * i - 1) * c;
-                            GraphABC.GraphABC.FillRect(f, g, f + c, g + e);
+                            // Odd strips hold windows: column 1 starts at one strip in, column 2
+                            // at three strips, leaving wall strips between and at both edges.
+                            windowX = x + (2 * column - 1) * windowWidth;
+                            GraphABC.GraphABC.FillRect(windowX, windowY, windowX + windowWidth, windowY + windowHeight);
                             // The two lines draw the frame cross: a horizontal bar at half height
                             // and a vertical bar from there down at half width.
-                            GraphABC.GraphABC.Line(f, g + l, f + c, g + l);
-                            GraphABC.GraphABC.Line(f + m, g + l, f + m, g + e);
-                            i = i + 1;
+                            GraphABC.GraphABC.Line(windowX, windowY + halfHeight, windowX + windowWidth, windowY + halfHeight);
+                            GraphABC.GraphABC.Line(windowX + halfWidth, windowY + halfHeight, windowX + halfWidth, windowY + windowHeight);
+                            column = column + 1;
                         }
-                        while (!(i > o));
+                        while (!(column > lastColumn));
                     }
-                    f = x;
+                    windowX = x;
                     // Next window row moves down two strips, skipping a wall strip; after the last
                     // floor this value is unused.
-                    g = y + (2 * h + 1) * e;
-                    h = h + 1;
+                    windowY = y + (2 * floor + 1) * windowHeight;
+                    floor = floor + 1;
                 }
-                while (!(h > n));
+                while (!(floor > lastFloor));
             }
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.Blue);
             // Roof apex sits 50 pixels above the block's top edge at its horizontal centre,
             // independent of house size.
-            GraphABC.GraphABC.Line(x, y, x + PABCSystem.PABCSystem.Round(b / 2d), y - 50);
-            GraphABC.GraphABC.Line(x + PABCSystem.PABCSystem.Round(b / 2d), y - 50, x + b, y);
+            GraphABC.GraphABC.Line(x, y, x + PABCSystem.PABCSystem.Round(width / 2d), y - 50);
+            GraphABC.GraphABC.Line(x + PABCSystem.PABCSystem.Round(width / 2d), y - 50, x + width, y);
         }
         
         public static void BuildHouses()
