@@ -28,26 +28,22 @@ namespace Town
             // Window column width: the facade width splits into 2*win+1 equal strips, alternating
             // wall and window, so each window is one strip wide; e.g. win=3 gives 120/7, rounded
             // to 17.
-            int windowWidth = PABCSystem.PABCSystem.Round((double)(width) / (double)(2 * win + 1));
+            int windowWidth = PABCSystem.PABCSystem.Round((double)width / (2 * win + 1));
             // Same split vertically: fl=5 gives 200/11, rounded to 18, per window row height.
-            int windowHeight = PABCSystem.PABCSystem.Round((double)(height) / (double)(2 * fl + 1));
+            int windowHeight = PABCSystem.PABCSystem.Round((double)height / (2 * fl + 1));
             int windowX = x;
             int windowY = y + windowHeight;
-            int floor, column, halfHeight;
             int halfWidth = PABCSystem.PABCSystem.Round(windowWidth / 2d);
-            halfHeight = PABCSystem.PABCSystem.Round(windowHeight / 2d);
-            int lastFloor = fl;
-            floor = 1;
-            int lastColumn;
+            int halfHeight = PABCSystem.PABCSystem.Round(windowHeight / 2d);
+            int floor = 1;
             // The guard plus do-while is a for-loop from 1 to fl; with fl or win zero or less no
             // windows are drawn.
-            if (floor <= lastFloor)
+            if (floor <= fl)
             {
                 do
                 {
-                    lastColumn = win;
-                    column = 1;
-                    if (column <= lastColumn)
+                    int column = 1;
+                    if (column <= win)
                     {
                         do
                         {
@@ -61,7 +57,7 @@ namespace Town
                             GraphABC.GraphABC.Line(windowX + halfWidth, windowY + halfHeight, windowX + halfWidth, windowY + windowHeight);
                             column = column + 1;
                         }
-                        while (!(column > lastColumn));
+                        while (!(column > win));
                     }
                     windowX = x;
                     // Next window row moves down two strips, skipping a wall strip; after the last
@@ -69,7 +65,7 @@ namespace Town
                     windowY = y + (2 * floor + 1) * windowHeight;
                     floor = floor + 1;
                 }
-                while (!(floor > lastFloor));
+                while (!(floor > fl));
             }
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.Blue);
             // Roof apex sits 50 pixels above the block's top edge at its horizontal centre,
