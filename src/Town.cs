@@ -91,11 +91,11 @@ namespace Town
                 PABCSystem.PABCSystem.IsConsoleApplication = false;
                 PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
                 PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-                PABCSystem_implementation______.PABCSystem_implementation______.cv();
-                PABCExtensions_implementation______.PABCExtensions_implementation______.cx();
-                __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.cy();
-                GraphABCHelper_implementation______.GraphABCHelper_implementation______.cz();
-                GraphABC_implementation______.GraphABC_implementation______.da();
+                PABCSystem_implementation______.PABCSystem_implementation______.Initialize();
+                PABCExtensions_implementation______.PABCExtensions_implementation______.Initialize();
+                __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.Initialize();
+                GraphABCHelper_implementation______.GraphABCHelper_implementation______.Initialize();
+                GraphABC_implementation______.GraphABC_implementation______.Initialize();
             }
         }
         

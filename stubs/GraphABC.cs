@@ -70,7 +70,7 @@ namespace GraphABC_implementation______
         /// Opens the window on a thread of its own and returns once it is shown; the program ends
         /// when the window is closed.
         /// </summary>
-        public static void da()
+        public static void Initialize()
         {
             GraphABC.GraphABC.Draw(g => g.Clear(Color.White));
             var picture = GraphABC.GraphABC.Picture;
@@ -105,7 +105,7 @@ namespace GraphABCHelper_implementation______
 {
     public class GraphABCHelper_implementation______
     {
-        public static void cz()
+        public static void Initialize()
         {
         }
     }

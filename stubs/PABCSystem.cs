@@ -26,7 +26,7 @@ namespace PABCSystem_implementation______
 {
     public class PABCSystem_implementation______
     {
-        public static void cv()
+        public static void Initialize()
         {
         }
     }
@@ -36,7 +36,7 @@ namespace PABCExtensions_implementation______
 {
     public class PABCExtensions_implementation______
     {
-        public static void cx()
+        public static void Initialize()
         {
         }
     }
@@ -46,7 +46,7 @@ namespace __RedirectIOMode_implementation______
 {
     public class __RedirectIOMode_implementation______
     {
-        public static void cy()
+        public static void Initialize()
         {
         }
     }
